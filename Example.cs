@@ -24,6 +24,7 @@ static class Example {
 		GameObject overlay = new GameObject();
 		FadeScreen fadeScreen = overlay.AddComponent<FadeScreen>();
 		fadeScreen.guitexture = overlay.AddComponent<GUITexture>();
+		fadeScreen.guitexture.color = new Color { a = 1 };
 		fadeScreen.Awake();
 		Time.deltaTime = 0.25f;
 		for (int frame = 0; frame < 4; frame++) {

@@ -32,10 +32,11 @@ public class GameTests {
 		texture.pixelInset = new Rect(3, 4, 1, 1);
 		fadeScreen.Awake();
 		Assert.Equal(new Rect(3, 4, 800, 600), texture.pixelInset);
+		texture.color = new Color { a = 1 };
 		Time.deltaTime = 0.25f;
 		fadeScreen.Update();
-		Assert.Equal(0.25f, texture.color.a);
-		texture.color = new Color { a = -0.5f };
+		Assert.Equal(0.75f, texture.color.a);
+		Time.deltaTime = 1;
 		fadeScreen.Update();
 		Assert.False(fadeScreen.enabled || texture.enabled);
 		Assert.Equal(0, texture.color.a);

@@ -24,8 +24,8 @@ public class FadeScreen : MonoBehaviour
     {
         print(1);
         Color guitextureColor = this.guitexture.color;
-        // Alpha moves by fadeSpeed per second; at 1.0 a full 0 to 1 change takes one second.
-        guitextureColor.a = this.guitexture.color.a + Time.deltaTime * this.fadeSpeed;
+        // Alpha falls by fadeSpeed per second; at 1.0 a full 1 to 0 change takes one second.
+        guitextureColor.a = this.guitexture.color.a - Time.deltaTime * this.fadeSpeed;
         this.guitexture.color = guitextureColor;
 
         // When alpha is not above zero, both this component and the texture are disabled and alpha
