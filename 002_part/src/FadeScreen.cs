@@ -7,10 +7,6 @@ public class FadeScreen : MonoBehaviour
     public GUITexture guitexture;
     private float fadeSpeed = 1.0f;
 
-    public FadeScreen()
-    {
-    }
-
     public virtual void Awake()
     {
         if (this.guitexture)

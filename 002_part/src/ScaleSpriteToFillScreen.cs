@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ScaleSpriteToFillScreen : MonoBehaviour
 {
-    public ScaleSpriteToFillScreen()
-    {
-    }
-
     public virtual void Start()
     {
         this.ResizeSpriteToScreen();
