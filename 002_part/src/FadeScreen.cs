@@ -29,7 +29,7 @@ public class FadeScreen : MonoBehaviour
         if (!(this.guitexture.color.a > 0))
         {
             this.enabled = false;
-            ((Behaviour)this.guitexture).enabled = false;
+            this.guitexture.enabled = false;
             Color gColor = this.guitexture.color;
             gColor.a = 0;
             this.guitexture.color = gColor;
@@ -47,7 +47,7 @@ public class FadeScreen : MonoBehaviour
             return;
         }
 
-        ((Behaviour)this.guitexture).enabled = true;
+        this.guitexture.enabled = true;
         this.enabled = true;
     }
 
